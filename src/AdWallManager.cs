@@ -65,9 +65,23 @@ public class AdWallManager : MonoBehaviour {
      */
     public static void costGold()
     {
+#if UNITY_ANDROID && !UNITY_EDITOR
+        using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+        {
+            var _Activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+            jc.CallStatic("costGold", _Activity);
+        }
+#endif
     }
 
     static void showAdWall(int type)
     {
+#if UNITY_ANDROID && !UNITY_EDITOR
+        using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+        {
+            var _Activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+            jc.CallStatic("showAdWall", _Activity, type);
+        }
+#endif
     }
 }

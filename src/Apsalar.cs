@@ -8,7 +8,7 @@ public static class Apsalar
 	
 	public static void StartApsalarSession(string apiKey, string apiSecret)
 	{
-		if( !enableEvents ) 
+		if( enableEvents ) 
 		{
 #if UNITY_ANDROID && !UNITY_EDITOR
 			using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) 
@@ -55,7 +55,7 @@ public static class Apsalar
 	
 	public static void ApsalarEvent(string eventName)
 	{
-		if( !enableEvents ) 
+		if( enableEvents ) 
 		{
 #if UNITY_ANDROID && !UNITY_EDITOR
 			using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) 
@@ -69,7 +69,7 @@ public static class Apsalar
 	
 	public static void ApsalarEventWithArg(string eventName, string argName, string argValue)
 	{
-		if( !enableEvents ) 
+		if( enableEvents ) 
 		{
 #if UNITY_ANDROID && ! UNITY_EDITOR
 			using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) 

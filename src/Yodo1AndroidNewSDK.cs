@@ -93,7 +93,7 @@ public class Yodo1AndroidNewSDK : MonoBehaviour
         });
 
         // Yodo1U3dAccout submit user.
-        Yodo1U3dAccount.submitUser(new Yodo1U3dUser
+        ElviRio.ElviRio.Instance.submitUser(new Yodo1User
         {
             PlayedId = Yodo1U3dUtils.getDeviceId()
         });
@@ -104,6 +104,8 @@ public class Yodo1AndroidNewSDK : MonoBehaviour
         Yodo1U3dSDK.setRewardVideoDelegate(RewardVideoDelegate);
         Yodo1U3dSDK.setNativeAdDelegate(NativeAdDelegate);
         Yodo1U3dSDK.setPurchaseDelegate(PurchaseDelegate);
+
+        t_ChannelName = Yodo1U3dUtils.GetPublishChannelCode();
     }
 
     //不用每次打开游戏加载的数据

@@ -75,7 +75,7 @@ public class Yodo1CommunityForAndroid {
         {
             if (androidJO != null)
             {
-				androidJO.Call("achievementsUnlock",new object[2] { gameObjectName, callbackName });
+				androidJO.Call("getAchievementSteps",new object[2] { gameObjectName, callbackName });
 			}
 		}
 	}

@@ -40,7 +40,7 @@ namespace ElviRio
 		{
 			get{
 				if (instance == null) {
-					instance = new ElviRio();
+					new GameObject("ElviRio").AddComponent<ElviRio>();
 				}
 				return instance;
 			}
@@ -195,6 +195,9 @@ namespace ElviRio
 
 			// Keeps the first instance across scene loads and destroys later duplicates, so only
 			// one object receives callbacks.
+			if (instance == null) {
+				instance = this;
+			}
 			if (this.gameObject == instance.gameObject) {
 				
 				DontDestroyOnLoad(this.gameObject);

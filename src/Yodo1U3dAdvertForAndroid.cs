@@ -4,7 +4,7 @@ using UnityEngine;
 /// Static wrapper over the native ad singleton. Off Android, or when no instance was found, every
 /// call does nothing and no callback ever arrives.
 /// </summary>
-public class Yodo1AdvertForAndroid
+public class Yodo1U3dAdvertForAndroid
 {
 
     private static AndroidJavaObject androidJO;
@@ -13,7 +13,7 @@ public class Yodo1AdvertForAndroid
     /// Runs once, before the first call. The class handle is disposed at once, but the fetched
     /// instance is kept for all later calls.
     /// </summary>
-    static Yodo1AdvertForAndroid()
+    static Yodo1U3dAdvertForAndroid()
     {
 
         if (Application.platform == RuntimePlatform.Android)
@@ -80,4 +80,71 @@ public class Yodo1AdvertForAndroid
 		}
 	}
 
+    public static bool videoAdIsLoaded()
+    {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            if (androidJO != null)
+            {
+                return androidJO.Call<bool>("videoAdIsLoaded");
+            }
+        }
+        return false;
+    }
+
+    public static bool interstitialIsReady()
+    {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            if (androidJO != null)
+            {
+                return androidJO.Call<bool>("interstitialIsReady");
+            }
+        }
+        return false;
+    }
+
+    public static void showNativeAd(string gameObjectName, float px, float py, float pw, float ph, string callbackName)
+    {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            if (androidJO != null)
+            {
+                androidJO.Call("showNativeAd", new object[6] { gameObjectName, px, py, pw, ph, callbackName });
+            }
+        }
+    }
+
+    public static void removeNativeAd()
+    {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            if (androidJO != null)
+            {
+                androidJO.Call("removeNativeAd");
+            }
+        }
+    }
+
+    public static void SetBannerAlign(Yodo1U3dConstants.BannerAdAlign align)
+    {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            if (androidJO != null)
+            {
+                androidJO.Call("setBannerAlign", new object[1] { (int)align });
+            }
+        }
+    }
+
+    public static void hideBanner()
+    {
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            if (androidJO != null)
+            {
+                androidJO.Call("hideBanner");
+            }
+        }
+    }
 }
