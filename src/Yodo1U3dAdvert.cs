@@ -24,8 +24,7 @@ public class Yodo1U3dAdvert
 	
 	public static bool VideoIsReady()
 	{
-            bool result = Yodo1U3dAdvertForAndroid.videoAdIsLoaded();
-            return result;
+        return Yodo1U3dAdvertForAndroid.videoAdIsLoaded();
 	}
 	
 	/// <summary>
@@ -33,8 +32,7 @@ public class Yodo1U3dAdvert
 	/// </summary>
 	public static bool SwitchAdVideo()
 	{
-            bool result = false;
-            return result;
+        return false;
 	}
 
 	public static void ShowInterstitialAd()
@@ -52,8 +50,7 @@ public class Yodo1U3dAdvert
 
     public static bool InterstitialIsReady()
 	{
-            bool result = Yodo1U3dAdvertForAndroid.interstitialIsReady();
-            return result;
+        return Yodo1U3dAdvertForAndroid.interstitialIsReady();
 	}
 	
 	public static void ShowBanner()

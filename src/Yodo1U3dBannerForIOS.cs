@@ -11,12 +11,10 @@ public class Yodo1U3dBannerForIOS
 
 	public static bool SwitchBannerAd()
 	{
-		// Never changed, so the switch always reports false.
-		bool result = false;
 		if (Application.platform == RuntimePlatform.IPhonePlayer)
 		{
 		}
-		return result;
+		return false;
 	}
 
 	public static void AddAdView(Yodo1U3dConstants.BannerAdAlign align)

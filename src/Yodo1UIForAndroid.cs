@@ -63,8 +63,7 @@ public class Yodo1UIForAndroid
         {
             if (androidJO != null)
             {
-                bool isSupported = androidJO.Call<bool>("isCaptureSupported");
-                return isSupported;
+                return androidJO.Call<bool>("isCaptureSupported");
             }
         }
 

@@ -29,8 +29,7 @@ public class Yodo1UtilsForAndroid
             if (androidJO != null)
             {
                 // Whatever the native call returns is passed straight back without any check.
-                string deviceId = androidJO.Call<string>("getDeviceId");
-                return deviceId;
+                return androidJO.Call<string>("getDeviceId");
             }
         }
 
@@ -44,8 +43,7 @@ public class Yodo1UtilsForAndroid
         {
             if (androidJO != null)
             {
-                string deviceId = androidJO.Call<string>("getTalkingDataDeviceId");
-                return deviceId;
+                return androidJO.Call<string>("getTalkingDataDeviceId");
             }
         }
 
@@ -105,8 +103,7 @@ public class Yodo1UtilsForAndroid
         {
             if (androidJO != null)
             {
-                string countryCode = androidJO.Call<string>("getCountryCode");
-                return countryCode;
+                return androidJO.Call<string>("getCountryCode");
             }
         }
 
@@ -119,8 +116,7 @@ public class Yodo1UtilsForAndroid
         {
             if (androidJO != null)
             {
-                string sim = androidJO.Call<string>("getSIM");
-                return sim;
+                return androidJO.Call<string>("getSIM");
             }
         }
 
@@ -136,8 +132,7 @@ public class Yodo1UtilsForAndroid
             {
                 // The key is passed unchanged to getOnlineConfigParams, and the native result is
                 // returned as is.
-                string value = androidJO.Call<string>("getOnlineConfigParams", new object[1] { key });
-                return value;
+                return androidJO.Call<string>("getOnlineConfigParams", new object[1] { key });
             }
         }
 

@@ -9,8 +9,6 @@ namespace ElviRio
 	/// </summary>
 	public class ElviRio : MonoBehaviour{
 
-		private string _sdkGameObjectName;
-
 		/// <summary>
 		/// Must match the name of onResultForAccount below. It is passed with every request as the
 		/// callback method, so renaming either one stops all account results.
@@ -92,16 +90,12 @@ namespace ElviRio
 
         public Yodo1User getUser()
 		{
-            Yodo1User user = null;
-
             string userData = ElviRioForAndroid.getUser();
 
             Dictionary<string, object> dicUser = (Dictionary<string, object>)Yodo1JSON.JSONObject.Deserialize(userData);
 
 
-            user = Yodo1User.getEntityToJson(dicUser);
-
-            return user;
+            return Yodo1User.getEntityToJson(dicUser);
 		}
 
 
@@ -181,9 +175,7 @@ namespace ElviRio
 			
 			get {
 				
-				_sdkGameObjectName = Instance.gameObject.name;
-				
-				return _sdkGameObjectName; 
+				return Instance.gameObject.name;
 			}
 			
 		}
