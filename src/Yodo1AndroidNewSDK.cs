@@ -243,7 +243,7 @@ public class Yodo1AndroidNewSDK : MonoBehaviour
             Debug.LogError("游戏退出广告展示");
             showInterstitialAd();
         }
-        Yodo1U3dUtils.exit(Instance, new Yodo1U3dCallback.onResult(exitCallback));
+        Yodo1U3dUtils.exit(Instance, exitCallback);
     }
 
     private void exitCallback(string msg)
@@ -251,7 +251,7 @@ public class Yodo1AndroidNewSDK : MonoBehaviour
         Dictionary<string, object> table = (Dictionary<string, object>)Yodo1JSON.JSONObject.Deserialize(msg);
         string code = table["code"].ToString();
         Debug.Log("exitCallback, msg = " + code);
-        if ((code).Equals("1"))
+        if (code.Equals("1"))
         {
             Application.Quit();
         }
