@@ -78,7 +78,7 @@ public class Yodo1AndroidNewSDK : MonoBehaviour
         DontDestroyOnLoad(this);
         Instance = this;
         InitSDK();
-        InitGameDate();
+        InitGameData();
     }
 
     void InitSDK()
@@ -109,7 +109,7 @@ public class Yodo1AndroidNewSDK : MonoBehaviour
     }
 
     //不用每次打开游戏加载的数据
-    void InitGameDate()
+    void InitGameData()
     {
         isOpenNativiedAd = false;
         isUseChannelPay = false;
