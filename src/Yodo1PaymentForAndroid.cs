@@ -50,13 +50,13 @@ public class Yodo1PaymentForAndroid {
     /**
 	 * send IAP SUCCESS to Community
 	 */
-	public static void sendGoods(string productId)
+	public static void sendGoods(string orderId)
 	{
         if (Application.platform == RuntimePlatform.Android)
         {
 			if(androidJO != null)
 			{
-				androidJO.Call("sendGoods",new object[1] { productId });
+				androidJO.Call("sendGoods",new object[1] { orderId });
 			}
 		}
 	}
